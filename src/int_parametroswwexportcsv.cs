@@ -585,9 +585,7 @@ namespace GeneXus.Programs {
 			lV126Int_parametroswwds_14_pardescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV126Int_parametroswwds_14_pardescripcion3), "%", "");
 			lV126Int_parametroswwds_14_pardescripcion3 = StringUtil.Concat( StringUtil.RTrim( AV126Int_parametroswwds_14_pardescripcion3), "%", "");
 			// The country filter is right-padded with '%' to length 3 instead of getting one
-			// trailing '%': "CL" becomes "CL%" and "C" becomes "C%%". Since initialize sets the
-			// country filter and its selection to "CL", the cursor still receives "CL%" and "CL"
-			// when the grid state has no country entries.
+			// trailing '%': "CL" becomes "CL%" and "C" becomes "C%%".
 			lV127Int_parametroswwds_15_tftbcountry = StringUtil.PadR( StringUtil.RTrim( AV127Int_parametroswwds_15_tftbcountry), 3, "%");
 			lV129Int_parametroswwds_17_tfparwsnombre = StringUtil.Concat( StringUtil.RTrim( AV129Int_parametroswwds_17_tfparwsnombre), "%", "");
 			lV131Int_parametroswwds_19_tfpardescripcion = StringUtil.Concat( StringUtil.RTrim( AV131Int_parametroswwds_19_tfpardescripcion), "%", "");
@@ -1049,11 +1047,9 @@ namespace GeneXus.Programs {
 			AV125Int_parametroswwds_13_parwsnombre3 = "";
 			AV126Int_parametroswwds_14_pardescripcion3 = "";
 			AV127Int_parametroswwds_15_tftbcountry = "";
-			// The country text filter and its selection both start as "CL". Only TFTBCOUNTRY and
-			// TFTBCOUNTRY_SEL entries in the grid state replace them.
-			AV46TFtbCountry = "CL";
+			AV46TFtbCountry = "";
 			AV128Int_parametroswwds_16_tftbcountry_sel = "";
-			AV47TFtbCountry_Sel = "CL";
+			AV47TFtbCountry_Sel = "";
 			AV129Int_parametroswwds_17_tfparwsnombre = "";
 			AV52TFParWSnombre = "";
 			AV130Int_parametroswwds_18_tfparwsnombre_sel = "";
@@ -1174,6 +1170,458 @@ namespace GeneXus.Programs {
 			);
 			context.Gx_err = 0;
 		}
+	}
+
+	/// <summary>
+	/// Cursor P00802 of the export. Its WHERE holds one condition for each filter that is set, in
+	/// the order of execute's parameters; a parameter whose condition is left out is skipped.
+	/// </summary>
+	public class int_parametroswwexportcsv__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		protected Object[] conditional_P00802( IGxContext context ,
+		                                       String AV113Int_parametroswwds_1_dynamicfiltersselector1 ,
+		                                       short AV114Int_parametroswwds_2_dynamicfiltersoperator1 ,
+		                                       String AV115Int_parametroswwds_3_parwsnombre1 ,
+		                                       String AV116Int_parametroswwds_4_pardescripcion1 ,
+		                                       bool AV117Int_parametroswwds_5_dynamicfiltersenabled2 ,
+		                                       String AV118Int_parametroswwds_6_dynamicfiltersselector2 ,
+		                                       short AV119Int_parametroswwds_7_dynamicfiltersoperator2 ,
+		                                       String AV120Int_parametroswwds_8_parwsnombre2 ,
+		                                       String AV121Int_parametroswwds_9_pardescripcion2 ,
+		                                       bool AV122Int_parametroswwds_10_dynamicfiltersenabled3 ,
+		                                       String AV123Int_parametroswwds_11_dynamicfiltersselector3 ,
+		                                       short AV124Int_parametroswwds_12_dynamicfiltersoperator3 ,
+		                                       String AV125Int_parametroswwds_13_parwsnombre3 ,
+		                                       String AV126Int_parametroswwds_14_pardescripcion3 ,
+		                                       String AV128Int_parametroswwds_16_tftbcountry_sel ,
+		                                       String AV127Int_parametroswwds_15_tftbcountry ,
+		                                       String AV130Int_parametroswwds_18_tfparwsnombre_sel ,
+		                                       String AV129Int_parametroswwds_17_tfparwsnombre ,
+		                                       String AV132Int_parametroswwds_20_tfpardescripcion_sel ,
+		                                       String AV131Int_parametroswwds_19_tfpardescripcion ,
+		                                       String AV134Int_parametroswwds_22_tfparwshost_sel ,
+		                                       String AV133Int_parametroswwds_21_tfparwshost ,
+		                                       String AV136Int_parametroswwds_24_tfparsf_client_id_sel ,
+		                                       String AV135Int_parametroswwds_23_tfparsf_client_id ,
+		                                       String AV138Int_parametroswwds_26_tfparsf_client_secret_sel ,
+		                                       String AV137Int_parametroswwds_25_tfparsf_client_secret ,
+		                                       String AV140Int_parametroswwds_28_tfparsf_user_sel ,
+		                                       String AV139Int_parametroswwds_27_tfparsf_user ,
+		                                       String AV142Int_parametroswwds_30_tfparsf_passwd_sel ,
+		                                       String AV141Int_parametroswwds_29_tfparsf_passwd ,
+		                                       String AV144Int_parametroswwds_32_tfparcaremarca_sel ,
+		                                       String AV143Int_parametroswwds_31_tfparcaremarca ,
+		                                       DateTime AV145Int_parametroswwds_33_tfparcareaak ,
+		                                       DateTime AV146Int_parametroswwds_34_tfparcareaak_to ,
+		                                       short AV147Int_parametroswwds_35_tfparcareyear ,
+		                                       short AV148Int_parametroswwds_36_tfparcareyear_to ,
+		                                       short AV29OrderedBy ,
+		                                       bool AV30OrderedDsc )
+		{
+			System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+			String scmdbuf;
+			short[] GXv_int3 = new short[34];
+			Object[] GXv_Object4 = new Object[2];
+			scmdbuf = "SELECT ParCareYear, ParCareAak, ParCareMarca, ParSF_Passwd, ParSF_User, ParSF_Client_Secret, ParSF_Client_ID, ParWSHost, tbCountry, ParDescripcion, ParWSnombre, ParWSCancelOnError, ParWSTimeout, ParWSBaseUrl, ParWSSecure, ParWSPort, ParWSTLS, ParWSDias FROM INT_PARAMETROS";
+			if ( ( StringUtil.StrCmp(AV113Int_parametroswwds_1_dynamicfiltersselector1, "PARWSNOMBRE") == 0 ) && ( AV114Int_parametroswwds_2_dynamicfiltersoperator1 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV115Int_parametroswwds_3_parwsnombre1)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like :lV115Int_parametroswwds_3_parwsnombre1)");
+			}
+			else
+			{
+				GXv_int3[0] = 1;
+			}
+			if ( ( StringUtil.StrCmp(AV113Int_parametroswwds_1_dynamicfiltersselector1, "PARWSNOMBRE") == 0 ) && ( AV114Int_parametroswwds_2_dynamicfiltersoperator1 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV115Int_parametroswwds_3_parwsnombre1)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like '%' || :lV115Int_parametroswwds_3_parwsnombre1)");
+			}
+			else
+			{
+				GXv_int3[1] = 1;
+			}
+			if ( ( StringUtil.StrCmp(AV113Int_parametroswwds_1_dynamicfiltersselector1, "PARDESCRIPCION") == 0 ) && ( AV114Int_parametroswwds_2_dynamicfiltersoperator1 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV116Int_parametroswwds_4_pardescripcion1)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like :lV116Int_parametroswwds_4_pardescripcion1)");
+			}
+			else
+			{
+				GXv_int3[2] = 1;
+			}
+			if ( ( StringUtil.StrCmp(AV113Int_parametroswwds_1_dynamicfiltersselector1, "PARDESCRIPCION") == 0 ) && ( AV114Int_parametroswwds_2_dynamicfiltersoperator1 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV116Int_parametroswwds_4_pardescripcion1)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like '%' || :lV116Int_parametroswwds_4_pardescripcion1)");
+			}
+			else
+			{
+				GXv_int3[3] = 1;
+			}
+			if ( AV117Int_parametroswwds_5_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV118Int_parametroswwds_6_dynamicfiltersselector2, "PARWSNOMBRE") == 0 ) && ( AV119Int_parametroswwds_7_dynamicfiltersoperator2 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV120Int_parametroswwds_8_parwsnombre2)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like :lV120Int_parametroswwds_8_parwsnombre2)");
+			}
+			else
+			{
+				GXv_int3[4] = 1;
+			}
+			if ( AV117Int_parametroswwds_5_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV118Int_parametroswwds_6_dynamicfiltersselector2, "PARWSNOMBRE") == 0 ) && ( AV119Int_parametroswwds_7_dynamicfiltersoperator2 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV120Int_parametroswwds_8_parwsnombre2)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like '%' || :lV120Int_parametroswwds_8_parwsnombre2)");
+			}
+			else
+			{
+				GXv_int3[5] = 1;
+			}
+			if ( AV117Int_parametroswwds_5_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV118Int_parametroswwds_6_dynamicfiltersselector2, "PARDESCRIPCION") == 0 ) && ( AV119Int_parametroswwds_7_dynamicfiltersoperator2 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV121Int_parametroswwds_9_pardescripcion2)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like :lV121Int_parametroswwds_9_pardescripcion2)");
+			}
+			else
+			{
+				GXv_int3[6] = 1;
+			}
+			if ( AV117Int_parametroswwds_5_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV118Int_parametroswwds_6_dynamicfiltersselector2, "PARDESCRIPCION") == 0 ) && ( AV119Int_parametroswwds_7_dynamicfiltersoperator2 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV121Int_parametroswwds_9_pardescripcion2)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like '%' || :lV121Int_parametroswwds_9_pardescripcion2)");
+			}
+			else
+			{
+				GXv_int3[7] = 1;
+			}
+			if ( AV122Int_parametroswwds_10_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV123Int_parametroswwds_11_dynamicfiltersselector3, "PARWSNOMBRE") == 0 ) && ( AV124Int_parametroswwds_12_dynamicfiltersoperator3 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV125Int_parametroswwds_13_parwsnombre3)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like :lV125Int_parametroswwds_13_parwsnombre3)");
+			}
+			else
+			{
+				GXv_int3[8] = 1;
+			}
+			if ( AV122Int_parametroswwds_10_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV123Int_parametroswwds_11_dynamicfiltersselector3, "PARWSNOMBRE") == 0 ) && ( AV124Int_parametroswwds_12_dynamicfiltersoperator3 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV125Int_parametroswwds_13_parwsnombre3)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like '%' || :lV125Int_parametroswwds_13_parwsnombre3)");
+			}
+			else
+			{
+				GXv_int3[9] = 1;
+			}
+			if ( AV122Int_parametroswwds_10_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV123Int_parametroswwds_11_dynamicfiltersselector3, "PARDESCRIPCION") == 0 ) && ( AV124Int_parametroswwds_12_dynamicfiltersoperator3 == 0 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV126Int_parametroswwds_14_pardescripcion3)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like :lV126Int_parametroswwds_14_pardescripcion3)");
+			}
+			else
+			{
+				GXv_int3[10] = 1;
+			}
+			if ( AV122Int_parametroswwds_10_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV123Int_parametroswwds_11_dynamicfiltersselector3, "PARDESCRIPCION") == 0 ) && ( AV124Int_parametroswwds_12_dynamicfiltersoperator3 == 1 ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV126Int_parametroswwds_14_pardescripcion3)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like '%' || :lV126Int_parametroswwds_14_pardescripcion3)");
+			}
+			else
+			{
+				GXv_int3[11] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV128Int_parametroswwds_16_tftbcountry_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV127Int_parametroswwds_15_tftbcountry)) ) )
+			{
+				AddWhere(sWhereString, "(tbCountry like :lV127Int_parametroswwds_15_tftbcountry)");
+			}
+			else
+			{
+				GXv_int3[12] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV128Int_parametroswwds_16_tftbcountry_sel)) )
+			{
+				AddWhere(sWhereString, "(tbCountry = :AV128Int_parametroswwds_16_tftbcountry_sel)");
+			}
+			else
+			{
+				GXv_int3[13] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV130Int_parametroswwds_18_tfparwsnombre_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV129Int_parametroswwds_17_tfparwsnombre)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre like :lV129Int_parametroswwds_17_tfparwsnombre)");
+			}
+			else
+			{
+				GXv_int3[14] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV130Int_parametroswwds_18_tfparwsnombre_sel)) )
+			{
+				AddWhere(sWhereString, "(ParWSnombre = :AV130Int_parametroswwds_18_tfparwsnombre_sel)");
+			}
+			else
+			{
+				GXv_int3[15] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV132Int_parametroswwds_20_tfpardescripcion_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV131Int_parametroswwds_19_tfpardescripcion)) ) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion like :lV131Int_parametroswwds_19_tfpardescripcion)");
+			}
+			else
+			{
+				GXv_int3[16] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV132Int_parametroswwds_20_tfpardescripcion_sel)) )
+			{
+				AddWhere(sWhereString, "(ParDescripcion = :AV132Int_parametroswwds_20_tfpardescripcion_sel)");
+			}
+			else
+			{
+				GXv_int3[17] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV134Int_parametroswwds_22_tfparwshost_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV133Int_parametroswwds_21_tfparwshost)) ) )
+			{
+				AddWhere(sWhereString, "(ParWSHost like :lV133Int_parametroswwds_21_tfparwshost)");
+			}
+			else
+			{
+				GXv_int3[18] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV134Int_parametroswwds_22_tfparwshost_sel)) )
+			{
+				AddWhere(sWhereString, "(ParWSHost = :AV134Int_parametroswwds_22_tfparwshost_sel)");
+			}
+			else
+			{
+				GXv_int3[19] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV136Int_parametroswwds_24_tfparsf_client_id_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV135Int_parametroswwds_23_tfparsf_client_id)) ) )
+			{
+				AddWhere(sWhereString, "(ParSF_Client_ID like :lV135Int_parametroswwds_23_tfparsf_client_id)");
+			}
+			else
+			{
+				GXv_int3[20] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV136Int_parametroswwds_24_tfparsf_client_id_sel)) )
+			{
+				AddWhere(sWhereString, "(ParSF_Client_ID = :AV136Int_parametroswwds_24_tfparsf_client_id_sel)");
+			}
+			else
+			{
+				GXv_int3[21] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV138Int_parametroswwds_26_tfparsf_client_secret_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV137Int_parametroswwds_25_tfparsf_client_secret)) ) )
+			{
+				AddWhere(sWhereString, "(ParSF_Client_Secret like :lV137Int_parametroswwds_25_tfparsf_client_secret)");
+			}
+			else
+			{
+				GXv_int3[22] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV138Int_parametroswwds_26_tfparsf_client_secret_sel)) )
+			{
+				AddWhere(sWhereString, "(ParSF_Client_Secret = :AV138Int_parametroswwds_26_tfparsf_client_secret_sel)");
+			}
+			else
+			{
+				GXv_int3[23] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV140Int_parametroswwds_28_tfparsf_user_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV139Int_parametroswwds_27_tfparsf_user)) ) )
+			{
+				AddWhere(sWhereString, "(ParSF_User like :lV139Int_parametroswwds_27_tfparsf_user)");
+			}
+			else
+			{
+				GXv_int3[24] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV140Int_parametroswwds_28_tfparsf_user_sel)) )
+			{
+				AddWhere(sWhereString, "(ParSF_User = :AV140Int_parametroswwds_28_tfparsf_user_sel)");
+			}
+			else
+			{
+				GXv_int3[25] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV142Int_parametroswwds_30_tfparsf_passwd_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV141Int_parametroswwds_29_tfparsf_passwd)) ) )
+			{
+				AddWhere(sWhereString, "(ParSF_Passwd like :lV141Int_parametroswwds_29_tfparsf_passwd)");
+			}
+			else
+			{
+				GXv_int3[26] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV142Int_parametroswwds_30_tfparsf_passwd_sel)) )
+			{
+				AddWhere(sWhereString, "(ParSF_Passwd = :AV142Int_parametroswwds_30_tfparsf_passwd_sel)");
+			}
+			else
+			{
+				GXv_int3[27] = 1;
+			}
+			if ( ( String.IsNullOrEmpty(StringUtil.RTrim( AV144Int_parametroswwds_32_tfparcaremarca_sel)) ) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV143Int_parametroswwds_31_tfparcaremarca)) ) )
+			{
+				AddWhere(sWhereString, "(ParCareMarca like :lV143Int_parametroswwds_31_tfparcaremarca)");
+			}
+			else
+			{
+				GXv_int3[28] = 1;
+			}
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV144Int_parametroswwds_32_tfparcaremarca_sel)) )
+			{
+				AddWhere(sWhereString, "(ParCareMarca = :AV144Int_parametroswwds_32_tfparcaremarca_sel)");
+			}
+			else
+			{
+				GXv_int3[29] = 1;
+			}
+			if ( ! (DateTime.MinValue==AV145Int_parametroswwds_33_tfparcareaak) )
+			{
+				AddWhere(sWhereString, "(ParCareAak >= :AV145Int_parametroswwds_33_tfparcareaak)");
+			}
+			else
+			{
+				GXv_int3[30] = 1;
+			}
+			if ( ! (DateTime.MinValue==AV146Int_parametroswwds_34_tfparcareaak_to) )
+			{
+				AddWhere(sWhereString, "(ParCareAak <= :AV146Int_parametroswwds_34_tfparcareaak_to)");
+			}
+			else
+			{
+				GXv_int3[31] = 1;
+			}
+			if ( ! (0==AV147Int_parametroswwds_35_tfparcareyear) )
+			{
+				AddWhere(sWhereString, "(ParCareYear >= :AV147Int_parametroswwds_35_tfparcareyear)");
+			}
+			else
+			{
+				GXv_int3[32] = 1;
+			}
+			if ( ! (0==AV148Int_parametroswwds_36_tfparcareyear_to) )
+			{
+				AddWhere(sWhereString, "(ParCareYear <= :AV148Int_parametroswwds_36_tfparcareyear_to)");
+			}
+			else
+			{
+				GXv_int3[33] = 1;
+			}
+			scmdbuf += sWhereString;
+			// OrderedBy 1 to 11 are the grid's columns in their default order; any other value orders by the key.
+			String[] GXv_order = new String[] {"tbCountry", "ParWSnombre", "ParDescripcion", "ParWSHost", "ParSF_Client_ID", "ParSF_Client_Secret", "ParSF_User", "ParSF_Passwd", "ParCareMarca", "ParCareAak", "ParCareYear"};
+			if ( ( AV29OrderedBy >= 1 ) && ( AV29OrderedBy <= 11 ) )
+			{
+				scmdbuf += " ORDER BY " + GXv_order[AV29OrderedBy-1] + ( AV30OrderedDsc ? " DESC" : "" );
+			}
+			else
+			{
+				scmdbuf += " ORDER BY tbCountry, ParWSnombre";
+			}
+			GXv_Object4[0] = scmdbuf;
+			GXv_Object4[1] = GXv_int3;
+			return GXv_Object4 ;
+		}
+
+		public override Object [] getDynamicStatement( int cursor ,
+		                                                IGxContext context ,
+		                                                Object [] dynConstraints )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+							return conditional_P00802(context, (String)dynConstraints[0] , (short)dynConstraints[1] , (String)dynConstraints[2] , (String)dynConstraints[3] , (bool)dynConstraints[4] , (String)dynConstraints[5] , (short)dynConstraints[6] , (String)dynConstraints[7] , (String)dynConstraints[8] , (bool)dynConstraints[9] , (String)dynConstraints[10] , (short)dynConstraints[11] , (String)dynConstraints[12] , (String)dynConstraints[13] , (String)dynConstraints[14] , (String)dynConstraints[15] , (String)dynConstraints[16] , (String)dynConstraints[17] , (String)dynConstraints[18] , (String)dynConstraints[19] , (String)dynConstraints[20] , (String)dynConstraints[21] , (String)dynConstraints[22] , (String)dynConstraints[23] , (String)dynConstraints[24] , (String)dynConstraints[25] , (String)dynConstraints[26] , (String)dynConstraints[27] , (String)dynConstraints[28] , (String)dynConstraints[29] , (String)dynConstraints[30] , (String)dynConstraints[31] , (DateTime)dynConstraints[32] , (DateTime)dynConstraints[33] , (short)dynConstraints[34] , (short)dynConstraints[35] , (short)dynConstraints[47] , (bool)dynConstraints[48] );
+			}
+			return base.getDynamicStatement(cursor, context, dynConstraints);
+		}
+
+		public CursorDef[] getCursors( )
+		{
+			cursorDefinitions();
+			return def;
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP00802;
+				prmP00802 = new Object[] {
+				new ParDef("lV115Int_parametroswwds_3_parwsnombre1",GXType.VarChar,40,0) ,
+				new ParDef("lV115Int_parametroswwds_3_parwsnombre1",GXType.VarChar,40,0) ,
+				new ParDef("lV116Int_parametroswwds_4_pardescripcion1",GXType.VarChar,100,0) ,
+				new ParDef("lV116Int_parametroswwds_4_pardescripcion1",GXType.VarChar,100,0) ,
+				new ParDef("lV120Int_parametroswwds_8_parwsnombre2",GXType.VarChar,40,0) ,
+				new ParDef("lV120Int_parametroswwds_8_parwsnombre2",GXType.VarChar,40,0) ,
+				new ParDef("lV121Int_parametroswwds_9_pardescripcion2",GXType.VarChar,100,0) ,
+				new ParDef("lV121Int_parametroswwds_9_pardescripcion2",GXType.VarChar,100,0) ,
+				new ParDef("lV125Int_parametroswwds_13_parwsnombre3",GXType.VarChar,40,0) ,
+				new ParDef("lV125Int_parametroswwds_13_parwsnombre3",GXType.VarChar,40,0) ,
+				new ParDef("lV126Int_parametroswwds_14_pardescripcion3",GXType.VarChar,100,0) ,
+				new ParDef("lV126Int_parametroswwds_14_pardescripcion3",GXType.VarChar,100,0) ,
+				new ParDef("lV127Int_parametroswwds_15_tftbcountry",GXType.VarChar,3,0) ,
+				new ParDef("AV128Int_parametroswwds_16_tftbcountry_sel",GXType.VarChar,3,0) ,
+				new ParDef("lV129Int_parametroswwds_17_tfparwsnombre",GXType.VarChar,40,0) ,
+				new ParDef("AV130Int_parametroswwds_18_tfparwsnombre_sel",GXType.VarChar,40,0) ,
+				new ParDef("lV131Int_parametroswwds_19_tfpardescripcion",GXType.VarChar,100,0) ,
+				new ParDef("AV132Int_parametroswwds_20_tfpardescripcion_sel",GXType.VarChar,100,0) ,
+				new ParDef("lV133Int_parametroswwds_21_tfparwshost",GXType.VarChar,100,0) ,
+				new ParDef("AV134Int_parametroswwds_22_tfparwshost_sel",GXType.VarChar,100,0) ,
+				new ParDef("lV135Int_parametroswwds_23_tfparsf_client_id",GXType.VarChar,120,0) ,
+				new ParDef("AV136Int_parametroswwds_24_tfparsf_client_id_sel",GXType.VarChar,120,0) ,
+				new ParDef("lV137Int_parametroswwds_25_tfparsf_client_secret",GXType.VarChar,120,0) ,
+				new ParDef("AV138Int_parametroswwds_26_tfparsf_client_secret_sel",GXType.VarChar,120,0) ,
+				new ParDef("lV139Int_parametroswwds_27_tfparsf_user",GXType.VarChar,40,0) ,
+				new ParDef("AV140Int_parametroswwds_28_tfparsf_user_sel",GXType.VarChar,40,0) ,
+				new ParDef("lV141Int_parametroswwds_29_tfparsf_passwd",GXType.VarChar,40,0) ,
+				new ParDef("AV142Int_parametroswwds_30_tfparsf_passwd_sel",GXType.VarChar,40,0) ,
+				new ParDef("lV143Int_parametroswwds_31_tfparcaremarca",GXType.VarChar,2,0) ,
+				new ParDef("AV144Int_parametroswwds_32_tfparcaremarca_sel",GXType.VarChar,2,0) ,
+				new ParDef("AV145Int_parametroswwds_33_tfparcareaak",GXType.Date,8,0) ,
+				new ParDef("AV146Int_parametroswwds_34_tfparcareaak_to",GXType.Date,8,0) ,
+				new ParDef("AV147Int_parametroswwds_35_tfparcareyear",GXType.Int16,4,0) ,
+				new ParDef("AV148Int_parametroswwds_36_tfparcareyear_to",GXType.Int16,4,0)
+				};
+				def= new CursorDef[] {
+				    new CursorDef("P00802", "scmdbuf", prmP00802)
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						((short[]) buf[0])[0] = rslt.getShort(1) ;
+						((bool[]) buf[1])[0] = rslt.wasNull(1);
+						((DateTime[]) buf[2])[0] = rslt.getDate(2) ;
+						((bool[]) buf[3])[0] = rslt.wasNull(2);
+						((String[]) buf[4])[0] = rslt.getVarchar(3) ;
+						((bool[]) buf[5])[0] = rslt.wasNull(3);
+						((String[]) buf[6])[0] = rslt.getVarchar(4) ;
+						((bool[]) buf[7])[0] = rslt.wasNull(4);
+						((String[]) buf[8])[0] = rslt.getVarchar(5) ;
+						((bool[]) buf[9])[0] = rslt.wasNull(5);
+						((String[]) buf[10])[0] = rslt.getVarchar(6) ;
+						((bool[]) buf[11])[0] = rslt.wasNull(6);
+						((String[]) buf[12])[0] = rslt.getVarchar(7) ;
+						((bool[]) buf[13])[0] = rslt.wasNull(7);
+						((String[]) buf[14])[0] = rslt.getVarchar(8) ;
+						((bool[]) buf[15])[0] = rslt.wasNull(8);
+						((String[]) buf[16])[0] = rslt.getVarchar(9) ;
+						((String[]) buf[17])[0] = rslt.getVarchar(10) ;
+						((bool[]) buf[18])[0] = rslt.wasNull(10);
+						((String[]) buf[19])[0] = rslt.getVarchar(11) ;
+						((short[]) buf[20])[0] = rslt.getShort(12) ;
+						((bool[]) buf[21])[0] = rslt.wasNull(12);
+						((short[]) buf[22])[0] = rslt.getShort(13) ;
+						((bool[]) buf[23])[0] = rslt.wasNull(13);
+						((String[]) buf[24])[0] = rslt.getVarchar(14) ;
+						((bool[]) buf[25])[0] = rslt.wasNull(14);
+						((short[]) buf[26])[0] = rslt.getShort(15) ;
+						((bool[]) buf[27])[0] = rslt.wasNull(15);
+						((short[]) buf[28])[0] = rslt.getShort(16) ;
+						((bool[]) buf[29])[0] = rslt.wasNull(16);
+						((short[]) buf[30])[0] = rslt.getShort(17) ;
+						((bool[]) buf[31])[0] = rslt.wasNull(17);
+						((short[]) buf[32])[0] = rslt.getShort(18) ;
+						((bool[]) buf[33])[0] = rslt.wasNull(18);
+						return;
+			}
+		}
+
 	}
 
 }
