@@ -68,7 +68,7 @@ case "${1:-}" in
 	test)
 		database
 		dotnet build -nologo -v q tests/tests.csproj
-		running || { start; trap stop EXIT; }
+		running || { trap stop EXIT; start; }
 		dotnet test --no-build tests/tests.csproj
 		;;
 	start) start ;;

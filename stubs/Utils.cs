@@ -147,7 +147,7 @@ namespace GeneXus.Utils
 
 		public void OpenWrite( String encoding )
 		{
-			Run( delegate { writer = new StreamWriter( GetAbsoluteName( ), true, String.IsNullOrEmpty( encoding ) ? new UTF8Encoding( false ) : Encoding.GetEncoding( encoding ) ); } );
+			Run( delegate { writer = new StreamWriter( GetAbsoluteName( ), false, String.IsNullOrEmpty( encoding ) ? new UTF8Encoding( false ) : Encoding.GetEncoding( encoding ) ); } );
 		}
 
 		public void WriteLine( String line )
