@@ -81,6 +81,14 @@ namespace Tests
 			return Directory.GetFiles( folder, "INT_PARAMETROSWWExportCSV-*.csv" );
 		}
 
+		public static void ClearExportFiles( String folder )
+		{
+			foreach ( String old in ExportFiles( folder ) )
+			{
+				File.Delete( old );
+			}
+		}
+
 		// Runs the export in a caller's context whose session holds these, where not null; the
 		// lines of the file that it leaves, or null when it leaves none.
 		public static String[] Export( String gridState, String columnsSelector )
@@ -94,10 +102,7 @@ namespace Tests
 			{
 				context.GetSession( ).Set( "INT_PARAMETROSWWColumnsSelector", columnsSelector );
 			}
-			foreach ( String old in ExportFiles( context.GetPhysicalPath( ) ) )
-			{
-				File.Delete( old );
-			}
+			ClearExportFiles( context.GetPhysicalPath( ) );
 			new int_parametroswwexportcsv( context ).execute( );
 			context.CloseConnections( );
 			String[] files = ExportFiles( context.GetPhysicalPath( ) );

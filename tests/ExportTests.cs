@@ -29,10 +29,7 @@ namespace Tests
 		{
 			IGxContext context = NewContext( );
 			context.GetSession( ).Set( "INT_PARAMETROSWWGridState", GridState( 2, true, "", "" ) );
-			foreach ( String old in ExportFiles( context.GetPhysicalPath( ) ) )
-			{
-				File.Delete( old );
-			}
+			ClearExportFiles( context.GetPhysicalPath( ) );
 			new int_parametroswwexportcsv( context ).executeSubmit( );
 			String[] expected = { Header, Gamma, Beta, Alpha };
 			String[] lines = null;

@@ -70,10 +70,7 @@ namespace Tests
 		{
 			// Every name that the export may choose is taken by a folder.
 			String folder = Path.Combine( AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["WebFolder"] );
-			foreach ( String old in ExportFiles( folder ) )
-			{
-				File.Delete( old );
-			}
+			ClearExportFiles( folder );
 			String[] names = Enumerable.Range( 0, 10000 ).Select( i => Path.Combine( folder, "INT_PARAMETROSWWExportCSV-" + i + ".csv" ) ).ToArray( );
 			try
 			{
