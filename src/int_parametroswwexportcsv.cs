@@ -642,6 +642,7 @@ namespace GeneXus.Programs {
 				// The line is rebuilt for every row from the same column list, so every data line
 				// follows the header's visible set and order.
 				AV15TextFileLine = "";
+				AV25VisibleColumnCount = 0;
 				S172 ();
 				// On an early exit the cursor is closed before returning, so it is not left open.
 				if ( returnInSub )
@@ -656,7 +657,7 @@ namespace GeneXus.Programs {
 					AV18ColumnsSelector_Column = ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(AV149GXV2));
 					if ( AV18ColumnsSelector_Column.gxTpr_Isvisible )
 					{
-						if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV15TextFileLine)) )
+						if ( AV25VisibleColumnCount > 0 )
 						{
 							AV15TextFileLine += ";";
 						}

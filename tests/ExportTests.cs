@@ -94,10 +94,11 @@ namespace Tests
 		{
 			Store( UserId, "INT_PARAMETROSWWGridState", GridState( 0, false, Filter( "TFTBCOUNTRY_SEL", "UY", "" ), "" ) );
 			Store( UserId, "INT_PARAMETROSWWColumnsSelector", "<WWPColumnsSelector><Columns>" + Column( "tbCountry", "", false, 1 ) + "</Columns></WWPColumnsSelector>" );
-			String columns = "<WWPColumnsSelector><Columns>" + Column( "ParWSnombre", "WS Nombre", true, 1 ) + Column( "tbCountry", "Pais Código", true, 2 ) + Column( "ParWSHost", "Host", false, 3 ) + "</Columns></WWPColumnsSelector>";
+			// gamma's first visible values are empty, and each keeps its field under its title.
+			String columns = "<WWPColumnsSelector><Columns>" + Column( "ParWSHost", "Host", true, 1 ) + Column( "ParDescripcion", "Descripcion", true, 2 ) + Column( "tbCountry", "Pais Código", false, 3 ) + Column( "ParWSnombre", "WS Nombre", false, 4 ) + "</Columns></WWPColumnsSelector>";
 			Assert.Equal( new[] {
-				"WS Nombre;Pais Código;Cancel_On_Error;Timeout;Base Url;Secure;Port;TLS;Dias",
-				"gamma;CL;0;   0;;0;   0;0; 0" }, Export( GridState( 0, false, Filter( "TFPARWSNOMBRE", "g", "" ), "" ), columns ) );
+				"Host;Descripcion;Cancel_On_Error;Timeout;Base Url;Secure;Port;TLS;Dias",
+				";;0;   0;;0;   0;0; 0" }, Export( GridState( 0, false, Filter( "TFPARWSNOMBRE", "g", "" ), "" ), columns ) );
 		}
 
 		[Fact]
