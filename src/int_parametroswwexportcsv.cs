@@ -722,8 +722,8 @@ namespace GeneXus.Programs {
 						else if ( StringUtil.StrCmp(AV18ColumnsSelector_Column.gxTpr_Columnname, "ParCareAak") == 0 )
 						{
 							// Dates and numbers are appended directly, without the text export
-							// step. Str pads to the given width: a port of 80 at width 4 gives "
-							// 80", and a Dias value of 7 at width 2 gives " 7".
+							// step. Str pads to the given width: a port of 80 at width 4 gives
+							// "  80", and a Dias value of 7 at width 2 gives " 7".
 							AV15TextFileLine += context.localUtil.DToC( A1462ParCareAak, 2, "/");
 						}
 						else if ( StringUtil.StrCmp(AV18ColumnsSelector_Column.gxTpr_Columnname, "ParCareYear") == 0 )
